@@ -3,8 +3,8 @@ namespace AxVBOLock.Tests
 	
 	
 	/// <summary>
-	/// Each test hosts AxLockIt on a form as a Windows Forms program does, with the stand-ins for
-	/// the container and the licensing control, and reaches the control only through the wrapper,
+	/// The jobs' tests host AxLockIt on a form as a Windows Forms program does, with the stand-ins
+	/// for the container and the licensing control, and reach the control through the wrapper,
 	/// except to read back what the wrapper handed on.
 	/// </summary>
 	public class AxLockItTests
