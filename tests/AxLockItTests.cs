@@ -3,7 +3,7 @@ namespace AxVBOLock.Tests
 	
 	
 	/// <summary>
-	/// The jobs' tests host AxLockIt on a form as a Windows Forms program does, with the stand-ins
+	/// The tests host AxLockIt on a form as a Windows Forms program does, with the stand-ins
 	/// for the container and the licensing control, and reach the control through the wrapper,
 	/// except to read back what the wrapper handed on.
 	/// </summary>
@@ -31,7 +31,7 @@ namespace AxVBOLock.Tests
 		}
 		
 		[Xunit.Fact]
-		public void J1_HostingCreatesAndAttachesTheControl()
+		public void HostingCreatesAndAttachesTheControl()
 		{
 			AxLockIt lockIt = new AxLockIt();
 			using (Host(lockIt))
@@ -52,7 +52,7 @@ namespace AxVBOLock.Tests
 		}
 		
 		[Xunit.Fact]
-		public void J2_ConfigurationReachesTheControl()
+		public void ConfigurationReachesTheControl()
 		{
 			AxLockIt lockIt = new AxLockIt();
 			using (Host(lockIt))
@@ -71,7 +71,7 @@ namespace AxVBOLock.Tests
 		}
 		
 		[Xunit.Fact]
-		public void J3_RegistrationIsRefusedWithOnIllegal()
+		public void RegistrationIsRefusedWithOnIllegal()
 		{
 			AxLockIt lockIt = new AxLockIt();
 			using (Host(lockIt))
@@ -91,7 +91,7 @@ namespace AxVBOLock.Tests
 		}
 		
 		[Xunit.Fact]
-		public void J4_TrialStateGrantsNothingAndKeepsFractionsOfADay()
+		public void TrialStateGrantsNothingAndKeepsFractionsOfADay()
 		{
 			AxLockIt lockIt = new AxLockIt();
 			using (Host(lockIt))
@@ -106,7 +106,7 @@ namespace AxVBOLock.Tests
 		}
 		
 		[Xunit.Fact]
-		public void J5_SettingsReachTheControlAndExpiringRaisesOnExpired()
+		public void SettingsReachTheControlAndExpiringRaisesOnExpired()
 		{
 			AxLockIt lockIt = new AxLockIt();
 			using (Host(lockIt))
@@ -126,7 +126,7 @@ namespace AxVBOLock.Tests
 		}
 		
 		[Xunit.Fact]
-		public void J6_EventsReachHandlersWithTheWrapperAsSenderWhileSwitchedOn()
+		public void EventsReachHandlersWithTheWrapperAsSenderWhileSwitchedOn()
 		{
 			AxLockIt lockIt = new AxLockIt();
 			using (Host(lockIt))
@@ -150,7 +150,7 @@ namespace AxVBOLock.Tests
 		/// other.
 		/// </summary>
 		[Xunit.Fact]
-		public void J6_EachNotificationRaisesItsOwnEvent()
+		public void EachNotificationRaisesItsOwnEvent()
 		{
 			foreach (System.Reflection.MethodInfo notification in typeof(VBOLock.IActiveFormXEvents).GetMethods())
 			{
@@ -170,7 +170,7 @@ namespace AxVBOLock.Tests
 		}
 		
 		[Xunit.Fact]
-		public void J7_MembersThrowUntilTheControlIsAttached()
+		public void MembersThrowUntilTheControlIsAttached()
 		{
 			AxLockIt lockIt = new AxLockIt();
 			System.Exception thrown = Xunit.Assert.Throws<System.Windows.Forms.AxHost.InvalidActiveXStateException>(() => lockIt.ProductID);
@@ -199,7 +199,7 @@ namespace AxVBOLock.Tests
 		}
 		
 		[Xunit.Fact]
-		public void J7_AFailedAttachLeavesTheMembersThrowingAndSinksSwallowTheirFailures()
+		public void AFailedAttachLeavesTheMembersThrowingAndSinksSwallowTheirFailures()
 		{
 			System.Collections.Generic.List<System.Exception> failures = new System.Collections.Generic.List<System.Exception>();
 			System.Threading.ThreadExceptionEventHandler failed = delegate(object sender, System.Threading.ThreadExceptionEventArgs e) { failures.Add(e.Exception); };
@@ -221,7 +221,7 @@ namespace AxVBOLock.Tests
 		}
 		
 		[Xunit.Fact]
-		public void J8_NoEventReachesAHandlerAfterTheWindowGoes()
+		public void NoEventReachesAHandlerAfterTheWindowGoes()
 		{
 			AxLockIt lockIt = new AxLockIt();
 			System.Windows.Forms.Form form = Host(lockIt);
