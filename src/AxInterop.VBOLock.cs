@@ -726,8 +726,7 @@ namespace AxVBOLock
 			{
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetTrialStatus", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			int returnValue = ocx.GetTrialStatus();
-			return returnValue;
+			return ocx.GetTrialStatus();
 		}
 		
 		public virtual void SetPath(string pathName)
@@ -754,8 +753,7 @@ namespace AxVBOLock
 			{
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetUserName", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			string returnValue = ocx.GetUserName();
-			return returnValue;
+			return ocx.GetUserName();
 		}
 		
 		public virtual string GetRegNumber()
@@ -764,8 +762,7 @@ namespace AxVBOLock
 			{
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetRegNumber", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			string returnValue = ocx.GetRegNumber();
-			return returnValue;
+			return ocx.GetRegNumber();
 		}
 		
 		public virtual string GetVBOVersion()
@@ -774,8 +771,7 @@ namespace AxVBOLock
 			{
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetVBOVersion", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			string returnValue = ocx.GetVBOVersion();
-			return returnValue;
+			return ocx.GetVBOVersion();
 		}
 		
 		public virtual void SetUserName(string userName)
@@ -802,8 +798,7 @@ namespace AxVBOLock
 			{
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("RegisterProduct", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			string returnValue = ocx.RegisterProduct();
-			return returnValue;
+			return ocx.RegisterProduct();
 		}
 		
 		/// <summary>
@@ -816,8 +811,7 @@ namespace AxVBOLock
 			{
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("DaysRemaining", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			string returnValue = ocx.DaysRemaining();
-			return returnValue;
+			return ocx.DaysRemaining();
 		}
 		
 		/// <summary>
@@ -830,8 +824,7 @@ namespace AxVBOLock
 			{
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("NumUses", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			string returnValue = ocx.NumUses();
-			return returnValue;
+			return ocx.NumUses();
 		}
 		
 		public virtual string GetCompanyName()
@@ -840,8 +833,7 @@ namespace AxVBOLock
 			{
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCompanyName", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			string returnValue = ocx.GetCompanyName();
-			return returnValue;
+			return ocx.GetCompanyName();
 		}
 		
 		public virtual void AntiCode(bool value)
@@ -889,7 +881,7 @@ namespace AxVBOLock
 		}
 		
 		/// <summary>
-		/// The control's result is cast to double. A fractional day count therefore reaches the
+		/// The control returns a double. A fractional day count therefore reaches the
 		/// caller intact.
 		/// </summary>
 		public virtual double DaysInstalled()
@@ -898,8 +890,7 @@ namespace AxVBOLock
 			{
 				throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("DaysInstalled", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			double returnValue = ((double)(ocx.DaysInstalled()));
-			return returnValue;
+			return ocx.DaysInstalled();
 		}
 		
 		public virtual void ExpireLicense(int expire)
