@@ -1072,56 +1072,47 @@ namespace AxVBOLock
 		/// </summary>
 		public virtual void OnRegistered()
 		{
-			System.EventArgs e = new System.EventArgs();
-			parent.RaiseOnOnRegistered(parent, e);
+			parent.RaiseOnOnRegistered(parent, new System.EventArgs());
 		}
 		
 		public virtual void OnMaxtimes()
 		{
-			System.EventArgs e = new System.EventArgs();
-			parent.RaiseOnOnMaxtimes(parent, e);
+			parent.RaiseOnOnMaxtimes(parent, new System.EventArgs());
 		}
 		
 		public virtual void OnIllegal()
 		{
-			System.EventArgs e = new System.EventArgs();
-			parent.RaiseOnOnIllegal(parent, e);
+			parent.RaiseOnOnIllegal(parent, new System.EventArgs());
 		}
 		
 		public virtual void OnExpired()
 		{
-			System.EventArgs e = new System.EventArgs();
-			parent.RaiseOnOnExpired(parent, e);
+			parent.RaiseOnOnExpired(parent, new System.EventArgs());
 		}
 		
 		public virtual void OnMissing()
 		{
-			System.EventArgs e = new System.EventArgs();
-			parent.RaiseOnOnMissing(parent, e);
+			parent.RaiseOnOnMissing(parent, new System.EventArgs());
 		}
 		
 		public virtual void OnRunning()
 		{
-			System.EventArgs e = new System.EventArgs();
-			parent.RaiseOnOnRunning(parent, e);
+			parent.RaiseOnOnRunning(parent, new System.EventArgs());
 		}
 		
 		public virtual void OnBackDate()
 		{
-			System.EventArgs e = new System.EventArgs();
-			parent.RaiseOnOnBackDate(parent, e);
+			parent.RaiseOnOnBackDate(parent, new System.EventArgs());
 		}
 		
 		public virtual void OnVerified()
 		{
-			System.EventArgs e = new System.EventArgs();
-			parent.RaiseOnOnVerified(parent, e);
+			parent.RaiseOnOnVerified(parent, new System.EventArgs());
 		}
 		
 		public virtual void OnCancel()
 		{
-			System.EventArgs e = new System.EventArgs();
-			parent.RaiseOnOnCancel(parent, e);
+			parent.RaiseOnOnCancel(parent, new System.EventArgs());
 		}
 	}
 }
